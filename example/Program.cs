@@ -102,7 +102,7 @@ namespace Example
                 Console.WriteLine($"UnlockEcuSync(1): {control.UnlockEcuSync(1, "")}, again: {control.UnlockEcuSync(1, "")}, level 5: {control.UnlockEcuSync(5, "")}");
                 control.SetEcuReset(control.GetEcuResetServices()[0]);
                 Console.WriteLine($"SetEcuReset: {control.CurrentSession}");
-                    control.UnlockEcuAsync(control.GetSecurityLevelList()[0].securityLevel, "");
+                control.UnlockEcuAsync(control.GetSecurityLevelList()[0].securityLevel, "");
                 while (!control.IsUnlockEcuAsyncFinished())
                 {
                     provider.Wait(1);
